@@ -6,7 +6,7 @@ using System.IO;
 using System.Drawing;
 using System.Collections;
 using System.Net.NetworkInformation;
-using Autodesk.Navisworks.FileToolsUtils;
+using Autodesk.Pelvotor.FileToolsUtils;
 
 namespace FileToolsGUI
 {
