@@ -151,8 +151,8 @@ public class Form1Tests
                 } );
                 App.Click( f, "RunCommand_Click" );
             } );
-            for ( int i = 0; i < 100 && !File.Exists( log ); ++i ) Thread.Sleep( 100 );
-            Thread.Sleep( 200 );
+            // The runner is started and not waited on: wait for its three lines.
+            for ( int i = 0; i < 200 && ( !File.Exists( log ) || File.ReadAllLines( log ).Length < 3 ); ++i ) Thread.Sleep( 100 );
         }
         finally
         {
