@@ -46,7 +46,7 @@ namespace Microsoft.VisualBasic.Compatibility.VB6
                     Add( d, m_entries.Count );
                 }
                 int current = m_entries.Count - 1;
-                foreach ( DirectoryInfo d in dir.GetDirectories().OrderBy( ( d ) => d.Name ) )
+                foreach ( DirectoryInfo d in dir.GetDirectories().OrderBy( ( sub ) => sub.Name ) )
                 {
                     Add( d, parents.Count );
                 }
