@@ -413,7 +413,7 @@ namespace FileToolsGUI
                 if (!FTUtil.IsTempFile(filename)) {
                     m_last_saved_file = filename;
                 }
-            } catch (IOException exc) {
+            } catch (Exception exc) when (exc is IOException || exc is UnauthorizedAccessException) {
                 MessageBox.Show(String.Format(m_names["failed_saving_task_file"], filename, exc.Message));
             } finally {
                 sr.Close();

@@ -100,6 +100,9 @@ public class Form1Tests
             f.LoadTextFile( job + ".missing" );
             Assert.Empty( FilesList( f ).Items );
             Assert.Contains( "job.txt.missing", App.Messages.Single() );
+            // One that cannot be written, here a name taken by a folder, says why as well.
+            f.SaveTextFile( App.Dir );
+            Assert.Contains( App.Dir, App.Messages.Last() );
             App.Click( f, "exitToolStripMenuItem_Click" );
             Assert.True( f.IsDisposed );
         } );
