@@ -256,6 +256,7 @@ namespace FileToolsGUI
                     width = newWidth;
                 }
             }
+            g.Dispose();
             senderComboBox.DropDownWidth = width;
         }
 
@@ -376,6 +377,7 @@ namespace FileToolsGUI
             FilesList.Items.Clear();
             CNWStreamReader sr = new CNWStreamReader();
             Action<Exception> ShowError = (exc) => {
+                sr.Close();
                 this.FilesList.Items.Clear();
                 MessageBox.Show(exc.Message, this.Text);
             };
@@ -570,6 +572,7 @@ namespace FileToolsGUI
                 }
             };
             p.Start();
+            p.Dispose();
         }
 
         private void tabControl1_Selected(object sender, TabControlEventArgs e)
@@ -603,7 +606,7 @@ namespace FileToolsGUI
 
         private void OutputDirectory_TextChanged(object sender, EventArgs e)
         {
-            if (IsDirOutputSelected()) {
+            if (IsDirOutputSelected() && !SameDirAsSourceFiles.Checked) {
                 if (OutputDirectory.Text.Length > 0) {
                     RunCommand.Enabled = true;
                     ScheduleCommand.Enabled = true;

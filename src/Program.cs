@@ -85,7 +85,7 @@ namespace FileToolsGUI
             {
                 // Any first argument other than "/t" is a job list to load. A temporary list is
                 // deleted only after it has been loaded.
-                if ( args[ 0 ] != "/t" )
+                if ( args[ 0 ].ToLower() != "/t" )
                 {
                     form.LoadTextFile( args[ 0 ] );
                     if ( FTUtil.IsTempFile( args[ 0 ] ) )
