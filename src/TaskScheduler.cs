@@ -63,8 +63,12 @@ namespace FileToolsGUI
         int GetTrigger(ushort iTrigger, [Out(), MarshalAs( UnmanagedType.IUnknown )] out object trigger);
         [PreserveSig]
         int GetTriggerString(ushort iTrigger, [Out(), MarshalAs( UnmanagedType.LPWStr )] out string trigger);
+        /// <summary>
+        /// count holds the number of run times asked for, and on return the number given. The
+        /// service allocates the array; the caller frees it with Marshal.FreeCoTaskMem.
+        /// </summary>
         [PreserveSig]
-        int GetRunTimes(ref SYSTEMTIME pstBegin, ref SYSTEMTIME pstEnd, out ushort count, out SYSTEMTIME rgstTaskTimes);
+        int GetRunTimes(ref SYSTEMTIME pstBegin, ref SYSTEMTIME pstEnd, ref ushort count, out IntPtr rgstTaskTimes);
         [PreserveSig]
         int GetNextRunTime(ref SYSTEMTIME pstNextRun);
         /// <summary>
@@ -98,9 +102,12 @@ namespace FileToolsGUI
         [PreserveSig]
         int GetCreator([MarshalAs(UnmanagedType.LPWStr)] out string Creator);
         [PreserveSig]
-        int SetWorkItemData(ushort cbData, byte[] rgbData);
+        int SetWorkItemData(ushort cbData, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] byte[] rgbData);
+        /// <summary>
+        /// The service allocates the cbData bytes; the caller frees them with Marshal.FreeCoTaskMem.
+        /// </summary>
         [PreserveSig]
-        int GetWorkItemData(out ushort cbData, out byte[] rgbData);
+        int GetWorkItemData(out ushort cbData, out IntPtr rgbData);
         [PreserveSig]
         int SetErrorRetryCount(ushort wRetryCount);
         [PreserveSig]
@@ -143,7 +150,7 @@ namespace FileToolsGUI
         [PreserveSig]
         int GetTriggerString(ushort iTrigger, [Out(), MarshalAs(UnmanagedType.LPWStr)] out string trigger);
         [PreserveSig]
-        int GetRunTimes(ref SYSTEMTIME pstBegin, ref SYSTEMTIME pstEnd, out ushort count, out SYSTEMTIME rgstTaskTimes);
+        int GetRunTimes(ref SYSTEMTIME pstBegin, ref SYSTEMTIME pstEnd, ref ushort count, out IntPtr rgstTaskTimes);
         [PreserveSig]
         int GetNextRunTime(ref SYSTEMTIME pstNextRun);
         [PreserveSig]
@@ -171,9 +178,9 @@ namespace FileToolsGUI
         [PreserveSig]
         int GetCreator([MarshalAs(UnmanagedType.LPWStr)] out string Creator);
         [PreserveSig]
-        int SetWorkItemData(ushort cbData, byte[] rgbData);
+        int SetWorkItemData(ushort cbData, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] byte[] rgbData);
         [PreserveSig]
-        int GetWorkItemData(out ushort cbData, out byte[] rgbData);
+        int GetWorkItemData(out ushort cbData, out IntPtr rgbData);
         [PreserveSig]
         int SetErrorRetryCount(ushort wRetryCount);
         [PreserveSig]
