@@ -124,7 +124,7 @@ namespace FileToolsGUI
         [PreserveSig]
         int GetFlags(out uint dwFlags);
         [PreserveSig]
-        int SetAccountInformation([MarshalAs(UnmanagedType.LPWStr)]string AccountName, [MarshalAs(UnmanagedType.LPWStr)]string PassUInt16);
+        int SetAccountInformation([MarshalAs(UnmanagedType.LPWStr)]string AccountName, [MarshalAs(UnmanagedType.LPWStr)]string Password);
         [PreserveSig]
         int GetAccountInformation( [MarshalAs(UnmanagedType.LPWStr)] out string AccountName);
     }
@@ -194,7 +194,7 @@ namespace FileToolsGUI
         [PreserveSig]
         int GetFlags(out uint dwFlags);
         [PreserveSig]
-        int SetAccountInformation([MarshalAs(UnmanagedType.LPWStr)] string AccountName, [MarshalAs(UnmanagedType.LPWStr)] string PassUInt16);
+        int SetAccountInformation([MarshalAs(UnmanagedType.LPWStr)] string AccountName, [MarshalAs(UnmanagedType.LPWStr)] string Password);
         [PreserveSig]
         int GetAccountInformation([MarshalAs(UnmanagedType.LPWStr)] out string AccountName);
         [PreserveSig]
