@@ -95,12 +95,12 @@ namespace FileToolsGUI
 
         public void FillVersionCombo()
         {
-            String[] filespecs = new String[] {
+            String[] versions = new String[] {
                 "2015", "2016", "2017", "2018", "2019"
             };
 
             this.VersionComboBox.Items.Clear();
-            this.VersionComboBox.Items.AddRange(filespecs);
+            this.VersionComboBox.Items.AddRange(versions);
             // Picks the last entry, which is the newest year in the list ("2019").
             this.VersionComboBox.SelectedIndex = this.VersionComboBox.Items.Count - 1;
         }
