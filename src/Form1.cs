@@ -39,10 +39,10 @@ namespace FileToolsGUI
                 }
 
                 if (c.GetType() == typeof(GroupBox)) {
-                    _LoadNames(((GroupBox)c).Controls);
+                    _LoadNames(c.Controls);
                 }
                 if (c.GetType() == typeof(TabControl)) {
-                    _LoadNames(((TabControl)c).Controls);
+                    _LoadNames(c.Controls);
                     foreach (TabPage tp in ((TabControl)c).TabPages) {
                         _LoadNames(tp.Controls);
                     }
@@ -247,7 +247,7 @@ namespace FileToolsGUI
             int vertScrollBarWidth =
                 (senderComboBox.Items.Count > senderComboBox.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
             int newWidth;
-            foreach (string s in ((ComboBox)sender).Items)
+            foreach (string s in senderComboBox.Items)
             {
                 newWidth = (int)g.MeasureString(s, font).Width
                     + vertScrollBarWidth;
@@ -817,7 +817,7 @@ namespace FileToolsGUI
             if (IsDirOutputSelected()) {
                 // In directory mode a sample file name inside the output directory stands in for
                 // every output file the job could write.
-                output = FTUtil.Combine((new String[] { OutputDirectory.Text, "a.nwd" }));
+                output = FTUtil.Combine(new String[] { OutputDirectory.Text, "a.nwd" });
                 if (SameDirAsSourceFiles.Checked) {
                     msg = "filetools_do_not_use_nwd_specs_if_output_dir_is_input_dir";
                 } else {
