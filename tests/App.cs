@@ -75,6 +75,9 @@ static class App
         return (T)Field( o, name );
     }
 
+    public static ListBox FilesList( Form1 f ) { return Get<ListBox>( f, "FilesList" ); }
+    public static ComboBox SpecCombo( Form1 f ) { return Get<ComboBox>( f, "FileSpecCombo" ); }
+
     /// <summary>Calls a method of o by name, picking the overload by the number of arguments.</summary>
     public static object Call( object o, string name, params object[] args )
     {

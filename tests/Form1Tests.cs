@@ -10,7 +10,6 @@ using Xunit;
 /// <summary>The window's jobs: browsing, the input list, job files, output options and Run.</summary>
 public class Form1Tests
 {
-    static ListBox FilesList( Form1 f ) { return App.Get<ListBox>( f, "FilesList" ); }
     static ToolStripMenuItem Menu( Form1 f, string name ) { return App.Get<ToolStripMenuItem>( f, name ); }
 
     static string Folder()
@@ -38,7 +37,7 @@ public class Form1Tests
             App.Call( f.dirListBox1, "OnDoubleClick", EventArgs.Empty );
             Assert.Equal( dir, f.dirListBox1.Path );
             Assert.Equal( dir, f.fileListBox1.Path );
-            ComboBox spec = App.Get<ComboBox>( f, "FileSpecCombo" );
+            ComboBox spec = App.SpecCombo( f );
             spec.Text = "Document files (*.nwd)";
             Assert.Equal( new[] { "a.nwd" }, f.fileListBox1.Items.Cast<string>() );
             spec.Text = "*.txt;*.nwf";
@@ -55,16 +54,16 @@ public class Form1Tests
             App.Click( f, "RemoveAll_Click" );
             f.dirListBox1.Path = dir;
             f.fileListBox1.Path = dir;
-            App.Get<ComboBox>( f, "FileSpecCombo" ).Text = "*.*";
+            App.SpecCombo( f ).Text = "*.*";
             f.fileListBox1.SelectedItem = "a.nwd";
             App.Click( f, "AddFiles_Click" );
             f.fileListBox1.ClearSelected();
             f.fileListBox1.SelectedItem = "c.txt";
             App.Call( f, "fileListBox1_MouseDoubleClick", f, new MouseEventArgs( MouseButtons.Left, 2, 0, 0, 0 ) );
             App.Click( f, "AddFiles_Click" );
-            App.Get<ComboBox>( f, "FileSpecCombo" ).Text = "Review files (*.nwf)";
+            App.SpecCombo( f ).Text = "Review files (*.nwf)";
             App.Click( f, "AddFileSpec_Click" );
-            ListBox list = FilesList( f );
+            ListBox list = App.FilesList( f );
             Assert.Equal( new[] { "a.nwd", "c.txt", "*.nwf" }.Select( n => Path.Combine( dir, n ) ), list.Items.Cast<string>() );
             Assert.True( Menu( f, "saveAsToolStripMenuItem" ).Enabled );
             Assert.False( Menu( f, "saveToolStripMenuItem" ).Enabled );
@@ -87,18 +86,18 @@ public class Form1Tests
             f.LoadNWTask( new FileToolsUtils.NWTask() { m_input_files = { "/d/a.nwd", "/d/*.nwc" } } );
             f.SaveTextFile( job );
             App.Click( f, "newToolStripMenuItem_Click" );
-            Assert.Empty( FilesList( f ).Items );
+            Assert.Empty( App.FilesList( f ).Items );
             Assert.False( Menu( f, "saveToolStripMenuItem" ).Enabled );
             f.LoadTextFile( job );
-            Assert.Equal( new[] { "/d/a.nwd", "/d/*.nwc" }, FilesList( f ).Items.Cast<string>() );
+            Assert.Equal( new[] { "/d/a.nwd", "/d/*.nwc" }, App.FilesList( f ).Items.Cast<string>() );
             Assert.True( Menu( f, "saveToolStripMenuItem" ).Enabled );
             // Save writes back to the job file that was opened.
-            FilesList( f ).Items.RemoveAt( 0 );
+            App.FilesList( f ).Items.RemoveAt( 0 );
             App.Click( f, "saveToolStripMenuItem_Click" );
             Assert.Equal( new[] { "/d/*.nwc" }, File.ReadAllLines( job ) );
             // A job file that cannot be read leaves the list empty and says why.
             f.LoadTextFile( job + ".missing" );
-            Assert.Empty( FilesList( f ).Items );
+            Assert.Empty( App.FilesList( f ).Items );
             Assert.Contains( "job.txt.missing", App.Messages.Single() );
             // One that cannot be written, here a name taken by a folder, says why as well.
             f.SaveTextFile( App.Dir );

@@ -9,9 +9,6 @@ using Xunit;
 /// <summary>The program's starts, as Main joins the window with its name file and settings.</summary>
 public class ProgramTests
 {
-    static ListBox FilesList( Form1 f ) { return App.Get<ListBox>( f, "FilesList" ); }
-    static ComboBox SpecCombo( Form1 f ) { return App.Get<ComboBox>( f, "FileSpecCombo" ); }
-
     [Fact]
     public void StartShowsTheNameFileTextsSpecsAndVersions()
     {
@@ -20,7 +17,7 @@ public class ProgramTests
             Assert.Equal( "Batch Conversion", f.Text );
             Assert.Equal( "&File", App.Get<ToolStripMenuItem>( f, "fileToolStripMenuItem" ).Text );
             Assert.Equal( "Save &As...", App.Get<ToolStripMenuItem>( f, "saveAsToolStripMenuItem" ).Text );
-            Assert.Contains( "Document files (*.nwd)", SpecCombo( f ).Items.Cast<string>() );
+            Assert.Contains( "Document files (*.nwd)", App.SpecCombo( f ).Items.Cast<string>() );
             Assert.Equal( new[] { "2015", "2016", "2017", "2018", "2019" }, App.Get<ComboBox>( f, "VersionComboBox" ).Items.Cast<string>() );
         } );
         Assert.Empty( App.Messages );
@@ -34,7 +31,7 @@ public class ProgramTests
         string list = Path.Combine( in_temp ? Path.GetTempPath() : App.TempDir(), Guid.NewGuid().ToString( "N" ) + ".txt" );
         File.WriteAllLines( list, new[] { "/data/a.nwd", "", "/data/*.nwc" } );
         App.Run( new[] { list }, f =>
-            Assert.Equal( new[] { "/data/a.nwd", "/data/*.nwc" }, FilesList( f ).Items.Cast<string>() ) );
+            Assert.Equal( new[] { "/data/a.nwd", "/data/*.nwc" }, App.FilesList( f ).Items.Cast<string>() ) );
         Assert.Equal( !in_temp, File.Exists( list ) );
     }
 
@@ -78,7 +75,7 @@ public class ProgramTests
         App.Run( new[] { "/t", "en-US", "/filespec", @"HKEY_CURRENT_USER\" + key + "/Exts" }, f =>
         {
             // The spec saved at the last close may follow the list's own entries.
-            string[] items = SpecCombo( f ).Items.Cast<string>().ToArray();
+            string[] items = App.SpecCombo( f ).Items.Cast<string>().ToArray();
             expected = expected ?? new[] { "All model files (*.nwd;*.nwf;*.nwc;*.dwg;*.dxf)", "Document files (*.nwd)",
                 "Review files (*.nwf)", "Cache files (*.nwc)", "Drawing files (*.dwg;*.dxf)", "All files (*.*)" };
             Assert.Equal( expected, items.Take( expected.Length ) );
